@@ -58,7 +58,7 @@ namespace CalriVik
         {
             link_text = "";
             licenseData = "";
-            productInfoUrl = "https://vendor.example/cms/php/get.php";
+            productInfoUrl = Environment.GetEnvironmentVariable("PRODUCT_INFO_URL") ?? "https://vendor.example/cms/php/get.php";
             registryPath = "HKCU_KEY";
             _lisense = new Lisense();
             _product = new Product();
@@ -220,7 +220,7 @@ namespace CalriVik
             ManagementObjectCollection mbsList = searcher.Get();
             foreach (ManagementObject mo in mbsList)
             {
-                mo["SerialNumber"].ToString();
+                mo["ProcessorId"].ToString();
             }
 
             string reg_path = registryPath;
@@ -318,7 +318,6 @@ namespace CalriVik
                 {
                     productXml = "";
                     productXml += "<DESKTOPDATA>";
-                    productXml += "<OTHERDETAILS>";
                     productXml += "<PD_TITLE>Lorrono Excel to vCard</PD_TITLE>";
                     productXml += "<PD_VERSION>1.0</PD_VERSION>";
                     productXml += "<PD_BUYURL>https://vendor.example/buynow.html?pid=100</PD_BUYURL>";
@@ -329,7 +328,6 @@ namespace CalriVik
                     productXml += "<ABOUT_URL>https://vendor.example/about-us.html</ABOUT_URL>";
                     productXml += "<CONTACT_URL>https://vendor.example/contact-us.html</CONTACT_URL>";
                     productXml += "<DEMO_URL>https://vendor.example/demo-video.html</DEMO_URL>";
-                    productXml += "</OTHERDETAILS>";
                     productXml += "</DESKTOPDATA>";
                 }
                 CreateRegistryEntryAndUpdateUpdateURl(productXml);
@@ -1499,7 +1497,14 @@ namespace CalriVik
                 labelStatus.Invoke(new MethodInvoker(delegate { labelStatus.Text = _product.pd_title + " : Exported Successfully"; }));
 
                 // Start Windows Explorer at Folder.
-                Process.Start(SelPath);
+                try
+                {
+                    Process.Start(SelPath);
+                }
+                catch (Exception)
+                {
+                    // error
+                }
 
                 Button_Next.Invoke(new MethodInvoker(delegate { Button_Next.Enabled = false; }));
                 Button_Next.Invoke(new MethodInvoker(delegate { Button_Finish.Enabled = true; }));

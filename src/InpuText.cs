@@ -1,0 +1,6 @@
+namespace CalriVik
+{
+    public class InpuText
+    {
+    }
+}
