@@ -32,9 +32,9 @@ namespace CalriVik
             // 
             // labelExcelField
             // 
+            this.labelExcelField.AutoSize = true;
             this.labelExcelField.Location = new System.Drawing.Point(110, 18);
             this.labelExcelField.Name = "labelExcelField";
-            this.labelExcelField.Size = new System.Drawing.Size(220, 13);
             // 
             // labelOutlookCaption
             // 

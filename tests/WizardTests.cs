@@ -50,6 +50,29 @@ namespace CalriVik.Tests
             });
         }
 
+        [Fact]
+        public void StartFallsBackOnBuiltInDescriptionWhenServerFails()
+        {
+            string server = Environment.GetEnvironmentVariable("PRODUCT_INFO_URL");
+            Run(() =>
+            {
+                Registry.CurrentUser.DeleteSubKeyTree("HKCU_KEY", false);
+                Registry.CurrentUser.CreateSubKey("HKCU_KEY").SetValue("abc", "not a licence");
+                Environment.SetEnvironmentVariable("PRODUCT_INFO_URL", new Uri(Path.Combine(NewFolder(), "missing.xml")).AbsoluteUri);
+                try
+                {
+                    Form1 form = Start(false);
+                    Assert.Equal("Lorrono Excel to vCard   1.0", form.Text);
+                    Assert.Equal("Activation Status : Not Activated", Get<string>(form, "SerialKey"));
+                    Stop(form);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PRODUCT_INFO_URL", server);
+                }
+            });
+        }
+
         [Theory]
         [InlineData("contacts.csv")]
         [InlineData("contacts.xlsx")]
@@ -113,6 +136,7 @@ namespace CalriVik.Tests
                 Form1 form = Start();
                 ToOutputStep(form, Data("contacts.csv"));
                 Export(form, folder, merge);
+                Assert.Equal("Lorrono Excel to vCard : Exported Successfully", Get<Label>(form, "labelStatus").Text);
                 Assert.True(form.Visible);
                 string[] written = Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(n => n).ToArray();
                 string cards;
