@@ -38,6 +38,7 @@ namespace Excel
 
         public bool IsFirstRowAsColumnNames { get; set; }
 
+        // ExcelDataReader 3.6.0 already gives date cells as DateTime.
         public DataSet AsDataSet(bool convertOADateTime)
         {
             var result = new DataSet();
