@@ -455,6 +455,7 @@ namespace CalriVik
             string reg_path = registryPath;
             RegistryKey rk = Registry.CurrentUser.CreateSubKey(reg_path);
             rk.SetValue("pd_xml", PluginDescription, RegistryValueKind.String);
+            rk.Close();
         }
 
         public string getMd5HashGen(string input)
@@ -507,24 +508,26 @@ namespace CalriVik
             }
             else
             {
-                FileStream stream = File.Open(textBoxExcelPath.Text, FileMode.Open, FileAccess.Read);
-                IExcelDataReader excelReader = null;
-                if (link_text == ".xls")
+                using (FileStream stream = File.Open(textBoxExcelPath.Text, FileMode.Open, FileAccess.Read))
                 {
-                    // XLS file
-                    excelReader = ExcelReaderFactory.CreateBinaryReader(stream);
+                    IExcelDataReader excelReader = null;
+                    if (link_text == ".xls")
+                    {
+                        // XLS file
+                        excelReader = ExcelReaderFactory.CreateBinaryReader(stream);
+                    }
+                    else
+                    {
+                        // XLSX file
+                        excelReader = ExcelReaderFactory.CreateOpenXmlReader(stream);
+                    }
+                    excelReader.IsFirstRowAsColumnNames = true;
+                    var result = excelReader.AsDataSet(true);
+                    excelReader.Close();
+                    //close file
+                    stream.Close();
+                    dtable = result.Tables[0];
                 }
-                else
-                {
-                    // XLSX file
-                    excelReader = ExcelReaderFactory.CreateOpenXmlReader(stream);
-                }
-                excelReader.IsFirstRowAsColumnNames = true;
-                var result = excelReader.AsDataSet(true);
-                excelReader.Close();
-                //close file
-                stream.Close();
-                dtable = result.Tables[0];
             }
             // if dataset contain data, only then show the sheets to import
             if (dtable != null)
@@ -587,18 +590,22 @@ namespace CalriVik
             {
                 try
                 {
-                    FileStream stream = File.Open(textBoxExcelPath.Text, FileMode.Open, FileAccess.Read);
-                    IExcelDataReader excelReader = link_text == ".xls"
-                        ? ExcelReaderFactory.CreateBinaryReader(stream)
-                        : ExcelReaderFactory.CreateOpenXmlReader(stream);
-                    excelReader.IsFirstRowAsColumnNames = true;
-                    DataSet result = excelReader.AsDataSet(true);
-                    excelReader.Close();
-                    stream.Close();
-                    dtable = result.Tables[0];
+                    using (FileStream stream = File.Open(textBoxExcelPath.Text, FileMode.Open, FileAccess.Read))
+                    {
+                        IExcelDataReader excelReader = link_text == ".xls"
+                            ? ExcelReaderFactory.CreateBinaryReader(stream)
+                            : ExcelReaderFactory.CreateOpenXmlReader(stream);
+                        excelReader.IsFirstRowAsColumnNames = true;
+                        DataSet result = excelReader.AsDataSet(true);
+                        excelReader.Close();
+                        stream.Close();
+                        dtable = result.Tables[0];
+                    }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    labelInfo.Text = ex.Message;
+                    MessageBox.Show(ex.Message);
                 }
             }
 
@@ -607,6 +614,7 @@ namespace CalriVik
 
             lv_sub.ClearObjects();
             lv_sub.Columns.Clear();
+            lv.Reset();
 
             dtable_tmp = new DataTable();
             dtable_tmp.Columns.Add("ImportColName", typeof(string));
@@ -1417,7 +1425,7 @@ namespace CalriVik
                                         string pSuffixObj = drow[StrImportdColumn].ToString();
                                         if (pSuffixObj != "")
                                         {
-                                            english.NameInfo.DisplayNamePrefix = pSuffixObj;
+                                            english.NameInfo.Generation = pSuffixObj;
                                         }
                                     }
                                     else if (StrOutlookField == "TelexNumber")
@@ -1459,7 +1467,10 @@ namespace CalriVik
                                     }
                                     #endregion
                                 }
-                                english.NameInfo.DisplayName = ptitle + " " + pFirstName + " " + pMiddlename + " " + pLastname;
+                                if (string.IsNullOrEmpty(english.NameInfo.DisplayName))
+                                {
+                                    english.NameInfo.DisplayName = ptitle + " " + pFirstName + " " + pMiddlename + " " + pLastname;
+                                }
 
                                 if (checkBoxSeprate.Checked)
                                 {
@@ -1508,13 +1519,14 @@ namespace CalriVik
 
                 Button_Next.Invoke(new MethodInvoker(delegate { Button_Next.Enabled = false; }));
                 Button_Next.Invoke(new MethodInvoker(delegate { Button_Finish.Enabled = true; }));
+                Button_Back.Invoke(new MethodInvoker(delegate { Button_Back.Enabled = true; }));
             }
         }
 
         private void vcfmerge(string dirVcf, string vcstrSearch, string newfilepath)
         {
             string[] vcffiles = Directory.GetFiles(dirVcf, vcstrSearch);
-            using (var sw = File.AppendText(newfilepath))
+            using (var sw = File.CreateText(newfilepath))
             {
                 string rdit1;
 
@@ -1832,7 +1844,7 @@ namespace CalriVik
                         return false;
                     }
 
-                    if (dtable.Rows.Count == 0)
+                    if (dtable == null || dtable.Rows.Count == 0)
                     {
                         s = "There is no Data";
                         return false;
@@ -1940,6 +1952,7 @@ namespace CalriVik
                         toolStripButtonNext.Enabled = false;
                         Button_Next.Enabled = false;
                         Button_Finish.Enabled = true;
+                        Button_Back.Enabled = false;
                     }
                 }
             }
@@ -2037,7 +2050,14 @@ namespace CalriVik
 
         private void btn_buy_object(object sender, EventArgs e)
         {
-            Process.Start(_product.pd_buyurl);
+            try
+            {
+                Process.Start(_product.pd_buyurl);
+            }
+            catch (Exception)
+            {
+                // error
+            }
         }
 
         private void btn_demo_object(object sender, EventArgs e)

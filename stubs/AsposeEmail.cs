@@ -49,7 +49,7 @@ namespace Aspose.Email.Mapi
         {
             var card = new StringBuilder("BEGIN:VCARD\r\nVERSION:3.0\r\n");
             Line(card, "FN", NameInfo.DisplayName ?? "");
-            Line(card, "N", NameInfo.Surname, NameInfo.GivenName, NameInfo.MiddleName, NameInfo.DisplayNamePrefix, "");
+            Line(card, "N", NameInfo.Surname, NameInfo.GivenName, NameInfo.MiddleName, NameInfo.DisplayNamePrefix, NameInfo.Generation);
             Add(card, "NICKNAME", NameInfo.Nickname);
             Add(card, "ORG", ProfessionalInfo.CompanyName, ProfessionalInfo.DepartmentName);
             Add(card, "TITLE", ProfessionalInfo.Title);
@@ -139,6 +139,7 @@ namespace Aspose.Email.Mapi
         public string Surname { get; set; }
         public string DisplayName { get; set; }
         public string DisplayNamePrefix { get; set; }
+        public string Generation { get; set; }
         public string Nickname { get; set; }
     }
 

@@ -35,7 +35,9 @@ namespace CalriVik.Tests
             Get<TextBox>(form, "vcardfoldinput").Text = folder;
             Get<CheckBox>(form, "checkBoxSeprate").Checked = merge;
             Click(form, "Next_button_click");
-            WaitFor(() => Get<Label>(form, "labelStatus").Text.EndsWith("Exported Successfully"));
+            Assert.False(Get<Button>(form, "Button_Back").Enabled);
+            WaitFor(() => Get<Button>(form, "Button_Back").Enabled);
+            Assert.EndsWith("Exported Successfully", Get<Label>(form, "labelStatus").Text);
         }
 
         [Fact]
@@ -56,12 +58,15 @@ namespace CalriVik.Tests
             string server = Environment.GetEnvironmentVariable("PRODUCT_INFO_URL");
             Run(() =>
             {
-                Registry.CurrentUser.DeleteSubKeyTree("HKCU_KEY", false);
-                Registry.CurrentUser.CreateSubKey("HKCU_KEY").SetValue("abc", "not a licence");
                 Environment.SetEnvironmentVariable("PRODUCT_INFO_URL", new Uri(Path.Combine(NewFolder(), "missing.xml")).AbsoluteUri);
                 try
                 {
-                    Form1 form = Start(false);
+                    Form1 form = Start();
+                    Click(form, "btn_buy_object");
+                    Stop(form);
+
+                    Registry.CurrentUser.CreateSubKey("HKCU_KEY").SetValue("abc", "not a licence");
+                    form = Start(false);
                     Assert.Equal("Lorrono Excel to vCard   1.0", form.Text);
                     Assert.Equal("Activation Status : Not Activated", Get<string>(form, "SerialKey"));
                     Stop(form);
@@ -121,6 +126,12 @@ namespace CalriVik.Tests
                 });
                 Assert.Equal("webpage", table.Items[5].SubItems[1].Text);
                 Assert.Equal("Notes", table.Items[5].Text);
+
+                Click(form, "Back_button_click");
+                Open(form, Data("contacts.xlsx"));
+                Click(form, "Next_button_click");
+                Assert.Equal("FirstName", table.Items[0].SubItems[1].Text);
+                Assert.Equal("MAP NOT FOUND", table.Items[5].SubItems[1].Text);
                 Stop(form);
             });
         }
@@ -159,6 +170,22 @@ namespace CalriVik.Tests
                 Assert.Contains("ORG:Acme\\, Inc.;\r\n", cards);
                 Assert.Contains("TEL;TYPE=CELL:555-0101\r\n", cards);
                 Assert.DoesNotContain("first", cards);
+                Stop(form);
+            });
+        }
+
+        [Fact]
+        public void ConvertKeepsMappedFullName()
+        {
+            Run(() =>
+            {
+                string folder = NewFolder();
+                string file = Path.Combine(NewFolder(), "full.csv");
+                File.WriteAllLines(file, new[] {"FullName,FirstName", "Dr. Ann Lee,Ann"});
+                Form1 form = Start();
+                ToOutputStep(form, file);
+                Export(form, folder, false);
+                Assert.Contains("FN:Dr. Ann Lee\r\n", File.ReadAllText(Path.Combine(folder, "0.vcf")));
                 Stop(form);
             });
         }
@@ -248,6 +275,12 @@ namespace CalriVik.Tests
             {
                 Form1 form = Start();
                 Assert.Equal(new[] {"Choose Excel to read"}, Click(form, "Next_button_click"));
+
+                string broken = Path.Combine(NewFolder(), "broken.xlsx");
+                File.WriteAllText(broken, "not a spreadsheet");
+                string error = Answer(() => Open(form, broken)).Single();
+                Assert.Equal(error, Get<Label>(form, "labelInfo").Text);
+                Assert.Equal(new[] {"There is no Data"}, Click(form, "Next_button_click"));
 
                 string empty = Path.Combine(NewFolder(), "empty.csv");
                 File.WriteAllText(empty, "FirstName,LastName\r\n");
