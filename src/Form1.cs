@@ -582,13 +582,13 @@ namespace CalriVik
         private void LoadExcelDataOnUiThread()
         {
             string extension = link_text.ToLower();
-            if (extension == ".csv" || extension == ".txt")
+            try
             {
-                dtable = CSVReader.ReadCSVFile(textBoxExcelPath.Text, true);
-            }
-            else
-            {
-                try
+                if (extension == ".csv" || extension == ".txt")
+                {
+                    dtable = CSVReader.ReadCSVFile(textBoxExcelPath.Text, true);
+                }
+                else
                 {
                     using (FileStream stream = File.Open(textBoxExcelPath.Text, FileMode.Open, FileAccess.Read))
                     {
@@ -602,11 +602,11 @@ namespace CalriVik
                         dtable = result.Tables[0];
                     }
                 }
-                catch (Exception ex)
-                {
-                    labelInfo.Text = ex.Message;
-                    MessageBox.Show(ex.Message);
-                }
+            }
+            catch (Exception ex)
+            {
+                labelInfo.Text = ex.Message;
+                MessageBox.Show(ex.Message);
             }
 
             if (dtable == null)
