@@ -167,7 +167,7 @@ namespace CalriVik
             this.helpContentsToolStripMenuItem.Name = "helpContentsToolStripMenuItem";
             this.helpContentsToolStripMenuItem.Size = new System.Drawing.Size(166, 22);
             this.helpContentsToolStripMenuItem.Text = "Help Contents";
-            this.helpContentsToolStripMenuItem.Click += new System.EventHandler(this.frmHelp);
+            this.helpContentsToolStripMenuItem.Click += new System.EventHandler(this.helpContentsToolStripMenuItem_Click);
             // 
             // activateToolStripMenuItem
             // 
@@ -183,7 +183,7 @@ namespace CalriVik
             this.buyNowToolStripMenuItem.Name = "buyNowToolStripMenuItem";
             this.buyNowToolStripMenuItem.Size = new System.Drawing.Size(166, 22);
             this.buyNowToolStripMenuItem.Text = "Buy Now";
-            this.buyNowToolStripMenuItem.Click += new System.EventHandler(this.btn_buy_object);
+            this.buyNowToolStripMenuItem.Click += new System.EventHandler(this.buyNowToolStripMenuItem_Click);
             // 
             // demoToolStripMenuItem
             // 
@@ -403,7 +403,7 @@ namespace CalriVik
             this.buttonChangeMapping.TabIndex = 1;
             this.buttonChangeMapping.Text = "Change Mapping";
             this.buttonChangeMapping.UseVisualStyleBackColor = false;
-            this.buttonChangeMapping.Click += new System.EventHandler(this.enterKeyButton);
+            this.buttonChangeMapping.Click += new System.EventHandler(this.buttonChangeMapping_Click);
             // 
             // lv
             // 
@@ -428,8 +428,8 @@ namespace CalriVik
             this.lv.View = System.Windows.Forms.View.Details;
             this.lv.VirtualMode = true;
             this.lv.FormatRow += new System.EventHandler<Paravit.FormatRowEventArgs>(this.listview_FormatRow);
-            this.lv.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.listcomand_key_press);
-            this.lv.Click += new System.EventHandler(this.enterKeyButton2);
+            this.lv.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.lv_KeyPress);
+            this.lv.Click += new System.EventHandler(this.lv_Click);
             // 
             // tabPageOutput
             // 
@@ -696,7 +696,7 @@ namespace CalriVik
             this.toolStripButtonHelp.Size = new System.Drawing.Size(70, 61);
             this.toolStripButtonHelp.Text = "Help";
             this.toolStripButtonHelp.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButtonHelp.Click += new System.EventHandler(this.Button_click_OpenFile);
+            this.toolStripButtonHelp.Click += new System.EventHandler(this.toolStripButtonHelp_Click);
             // 
             // toolStripSeparator3
             // 

@@ -1659,7 +1659,7 @@ namespace CalriVik
             }
         }
 
-        private void enterKeyButton(object sender, EventArgs e)
+        private void buttonChangeMapping_Click(object sender, EventArgs e)
         {
             Mapping();
         }
@@ -1705,7 +1705,7 @@ namespace CalriVik
             }
         }
 
-        private void enterKeyButton2(object sender, EventArgs e)
+        private void lv_Click(object sender, EventArgs e)
         {
             Mapping();
         }
@@ -1743,7 +1743,7 @@ namespace CalriVik
             }
         }
 
-        private void listcomand_key_press(object sender, KeyPressEventArgs e)
+        private void lv_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == Convert.ToChar(Keys.Return))
             {
@@ -2016,7 +2016,7 @@ namespace CalriVik
             screen.Show();
         }
 
-        private void Button_click_OpenFile(object sender, EventArgs e)
+        private void toolStripButtonHelp_Click(object sender, EventArgs e)
         {
             try
             {
@@ -2048,7 +2048,7 @@ namespace CalriVik
             ActivateOperation(null, null);
         }
 
-        private void btn_buy_object(object sender, EventArgs e)
+        private void buyNowToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -2065,7 +2065,7 @@ namespace CalriVik
             ShowDemo(null, null);
         }
 
-        private void frmHelp(object sender, EventArgs e)
+        private void helpContentsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

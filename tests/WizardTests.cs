@@ -62,7 +62,7 @@ namespace CalriVik.Tests
                 try
                 {
                     Form1 form = Start();
-                    Click(form, "btn_buy_object");
+                    Click(form, "buyNowToolStripMenuItem_Click");
                     Stop(form);
 
                     Registry.CurrentUser.CreateSubKey("HKCU_KEY").SetValue("abc", "not a licence");
@@ -116,7 +116,7 @@ namespace CalriVik.Tests
                 Assert.NotEqual(Color.Red, table.Items[0].ForeColor);
 
                 table.Items[5].Selected = true;
-                Answer(() => Call(form, "enterKeyButton", null, EventArgs.Empty), dialog =>
+                Answer(() => Call(form, "buttonChangeMapping_Click", null, EventArgs.Empty), dialog =>
                 {
                     Assert.IsType<Mapping>(dialog);
                     var choice = Get<ComboBox>(dialog, "comboBoxOutlookField");
