@@ -47,7 +47,7 @@ namespace CalriVik
             this.lv = new Paravit.FastObjectListView();
             this.tabPageOutput = new System.Windows.Forms.TabPage();
             this.panelOutput = new System.Windows.Forms.Panel();
-            this.checkBoxSeprate = new System.Windows.Forms.CheckBox();
+            this.checkBoxMerge = new System.Windows.Forms.CheckBox();
             this.buttonConvert = new System.Windows.Forms.Button();
             this.labelOptions = new System.Windows.Forms.Label();
             this.buttonBrowseOutput = new System.Windows.Forms.Button();
@@ -58,7 +58,7 @@ namespace CalriVik
             this.labelContactCount = new System.Windows.Forms.Label();
             this.labelExcelFile = new System.Windows.Forms.Label();
             this.labelStatus = new System.Windows.Forms.Label();
-            this.Progressbar_Mail = new System.Windows.Forms.ProgressBar();
+            this.progressBarExport = new System.Windows.Forms.ProgressBar();
             this.labelOutputFolderCaption = new System.Windows.Forms.Label();
             this.labelContactCountCaption = new System.Windows.Forms.Label();
             this.labelProgress = new System.Windows.Forms.Label();
@@ -445,7 +445,7 @@ namespace CalriVik
             // panelOutput
             // 
             this.panelOutput.BackColor = System.Drawing.Color.White;
-            this.panelOutput.Controls.Add(this.checkBoxSeprate);
+            this.panelOutput.Controls.Add(this.checkBoxMerge);
             this.panelOutput.Controls.Add(this.buttonConvert);
             this.panelOutput.Controls.Add(this.labelOptions);
             this.panelOutput.Controls.Add(this.buttonBrowseOutput);
@@ -457,15 +457,15 @@ namespace CalriVik
             this.panelOutput.Size = new System.Drawing.Size(654, 344);
             this.panelOutput.TabIndex = 0;
             // 
-            // checkBoxSeprate
+            // checkBoxMerge
             // 
-            this.checkBoxSeprate.AutoSize = true;
-            this.checkBoxSeprate.Location = new System.Drawing.Point(14, 62);
-            this.checkBoxSeprate.Name = "checkBoxSeprate";
-            this.checkBoxSeprate.Size = new System.Drawing.Size(212, 17);
-            this.checkBoxSeprate.TabIndex = 7;
-            this.checkBoxSeprate.Text = "Merge all vCards into a single file";
-            this.checkBoxSeprate.UseVisualStyleBackColor = true;
+            this.checkBoxMerge.AutoSize = true;
+            this.checkBoxMerge.Location = new System.Drawing.Point(14, 62);
+            this.checkBoxMerge.Name = "checkBoxMerge";
+            this.checkBoxMerge.Size = new System.Drawing.Size(212, 17);
+            this.checkBoxMerge.TabIndex = 7;
+            this.checkBoxMerge.Text = "Merge all vCards into a single file";
+            this.checkBoxMerge.UseVisualStyleBackColor = true;
             // 
             // buttonConvert
             // 
@@ -527,7 +527,7 @@ namespace CalriVik
             this.tabPageExport.Controls.Add(this.labelContactCount);
             this.tabPageExport.Controls.Add(this.labelExcelFile);
             this.tabPageExport.Controls.Add(this.labelStatus);
-            this.tabPageExport.Controls.Add(this.Progressbar_Mail);
+            this.tabPageExport.Controls.Add(this.progressBarExport);
             this.tabPageExport.Controls.Add(this.labelOutputFolderCaption);
             this.tabPageExport.Controls.Add(this.labelContactCountCaption);
             this.tabPageExport.Controls.Add(this.labelProgress);
@@ -575,14 +575,14 @@ namespace CalriVik
             this.labelStatus.Text = "-";
             this.labelStatus.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // Progressbar_Mail
+            // progressBarExport
             // 
-            this.Progressbar_Mail.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.progressBarExport.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.Progressbar_Mail.Location = new System.Drawing.Point(24, 207);
-            this.Progressbar_Mail.Name = "Progressbar_Mail";
-            this.Progressbar_Mail.Size = new System.Drawing.Size(612, 23);
-            this.Progressbar_Mail.TabIndex = 3;
+            this.progressBarExport.Location = new System.Drawing.Point(24, 207);
+            this.progressBarExport.Name = "progressBarExport";
+            this.progressBarExport.Size = new System.Drawing.Size(612, 23);
+            this.progressBarExport.TabIndex = 3;
             // 
             // labelOutputFolderCaption
             // 
@@ -856,7 +856,7 @@ namespace CalriVik
         private Paravit.FastObjectListView lv;
         private System.Windows.Forms.TabPage tabPageOutput;
         private System.Windows.Forms.Panel panelOutput;
-        private System.Windows.Forms.CheckBox checkBoxSeprate;
+        private System.Windows.Forms.CheckBox checkBoxMerge;
         private System.Windows.Forms.Label labelOptions;
         private System.Windows.Forms.Button buttonBrowseOutput;
         private System.Windows.Forms.TextBox vcardfoldinput;
@@ -866,7 +866,7 @@ namespace CalriVik
         private System.Windows.Forms.Label labelContactCount;
         private System.Windows.Forms.Label labelExcelFile;
         private System.Windows.Forms.Label labelStatus;
-        private System.Windows.Forms.ProgressBar Progressbar_Mail;
+        private System.Windows.Forms.ProgressBar progressBarExport;
         private System.Windows.Forms.Label labelOutputFolderCaption;
         private System.Windows.Forms.Label labelContactCountCaption;
         private System.Windows.Forms.Label labelProgress;

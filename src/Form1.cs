@@ -31,11 +31,11 @@ namespace CalriVik
     public partial class Form1 : Form
     {
         public static string PdName = "Lorrono Excel to vCard";
-        private string link_text;
-        private Thread txtThread;
-        private ThreadStart txtThreadStart;
+        private string fileExtension;
+        private Thread converterThread;
+        private ThreadStart converterThreadStart;
         private DataTable dtable;
-        private DataTable dtable_tmp;
+        private DataTable mappingTable;
         private string SelPath;
         private string vCardFolderName;
         private string SerialKey;
@@ -56,7 +56,7 @@ namespace CalriVik
 
         public Form1()
         {
-            link_text = "";
+            fileExtension = "";
             licenseData = "";
             productInfoUrl = Environment.GetEnvironmentVariable("PRODUCT_INFO_URL") ?? "https://vendor.example/cms/php/get.php";
             registryPath = "HKCU_KEY";
@@ -128,7 +128,7 @@ namespace CalriVik
                 var fi = new FileInfo(fullFileName);
                 var fileName = fi.Name;
                 textBoxExcelPath.Text = fi.FullName;
-                link_text = fi.Extension;
+                fileExtension = fi.Extension;
 
                 labelInfo.Visible = true;
                 labelInfo.Text = "Excel File is Importing...";
@@ -502,7 +502,7 @@ namespace CalriVik
                 return;
             }
 
-            if (link_text == ".csv" || link_text == ".txt")
+            if (fileExtension == ".csv" || fileExtension == ".txt")
             {
                 dtable = CSVReader.ReadCSVFile(textBoxExcelPath.Text, true);
             }
@@ -511,7 +511,7 @@ namespace CalriVik
                 using (FileStream stream = File.Open(textBoxExcelPath.Text, FileMode.Open, FileAccess.Read))
                 {
                     IExcelDataReader excelReader = null;
-                    if (link_text == ".xls")
+                    if (fileExtension == ".xls")
                     {
                         // XLS file
                         excelReader = ExcelReaderFactory.CreateBinaryReader(stream);
@@ -537,25 +537,25 @@ namespace CalriVik
                 // First remove all the columns from the listview
                 lv_sub.Columns.Clear();
 
-                dtable_tmp = new DataTable();
-                dtable_tmp.Columns.Add("ImportColName", typeof(string));
-                dtable_tmp.Columns.Add("OutlookPropertyField", typeof(string));
+                mappingTable = new DataTable();
+                mappingTable.Columns.Add("ImportColName", typeof(string));
+                mappingTable.Columns.Add("OutlookPropertyField", typeof(string));
                 var excelFields = dtable.Columns;
                 for (int i = excelFields.Count, j = 0; j < i; j++)
                 {
-                    var OutlookProp = "";
-                    OutlookProp = excelFields[j].ToString();
-                    OutlookProp = OutlookProp.Replace("#&", "");
+                    var columnName = "";
+                    columnName = excelFields[j].ToString();
+                    columnName = columnName.Replace("#&", "");
 
-                    excelFields[j].ColumnName = OutlookProp;
+                    excelFields[j].ColumnName = columnName;
 
-                    // row for dtable_tmp
-                    dtable_tmp.Rows.Add(OutlookProp, "MAP NOT FOUND");
+                    // row for mappingTable
+                    mappingTable.Rows.Add(columnName, "MAP NOT FOUND");
 
                     // fill listview with columns
                     var x = new OLVColumn {Width = 100};
-                    x.Text = OutlookProp;
-                    x.AspectName = OutlookProp;
+                    x.Text = columnName;
+                    x.AspectName = columnName;
                     x.Groupable = true;
                     var c = Color.FromArgb(100, 150, 75);
                     x.HeaderForeColor = c;
@@ -581,7 +581,7 @@ namespace CalriVik
 
         private void LoadExcelDataOnUiThread()
         {
-            string extension = link_text.ToLower();
+            string extension = fileExtension.ToLower();
             try
             {
                 if (extension == ".csv" || extension == ".txt")
@@ -592,7 +592,7 @@ namespace CalriVik
                 {
                     using (FileStream stream = File.Open(textBoxExcelPath.Text, FileMode.Open, FileAccess.Read))
                     {
-                        IExcelDataReader excelReader = link_text == ".xls"
+                        IExcelDataReader excelReader = fileExtension == ".xls"
                             ? ExcelReaderFactory.CreateBinaryReader(stream)
                             : ExcelReaderFactory.CreateOpenXmlReader(stream);
                         excelReader.IsFirstRowAsColumnNames = true;
@@ -616,14 +616,14 @@ namespace CalriVik
             lv_sub.Columns.Clear();
             lv.Reset();
 
-            dtable_tmp = new DataTable();
-            dtable_tmp.Columns.Add("ImportColName", typeof(string));
-            dtable_tmp.Columns.Add("OutlookPropertyField", typeof(string));
+            mappingTable = new DataTable();
+            mappingTable.Columns.Add("ImportColName", typeof(string));
+            mappingTable.Columns.Add("OutlookPropertyField", typeof(string));
             foreach (DataColumn column in dtable.Columns)
             {
                 string columnName = column.ToString().Replace("#&", "").Replace(" ", "");
                 column.ColumnName = columnName;
-                dtable_tmp.Rows.Add(columnName, "MAP NOT FOUND");
+                mappingTable.Rows.Add(columnName, "MAP NOT FOUND");
 
                 var olvColumn = new OLVColumn {Width = 100};
                 olvColumn.Text = columnName;
@@ -650,15 +650,15 @@ namespace CalriVik
 
         public void LoadMappingData()
         {
-            var excelFields = dtable_tmp.Columns;
+            var excelFields = mappingTable.Columns;
             for (int j = excelFields.Count, i = 0; i < j; i++)
             {
-                var OutlookProp = "";
-                OutlookProp = excelFields[i].ToString();
+                var columnName = "";
+                columnName = excelFields[i].ToString();
 
                 var x = new OLVColumn {Width = 200};
-                x.Text = OutlookProp;
-                x.AspectName = OutlookProp;
+                x.Text = columnName;
+                x.AspectName = columnName;
                 x.Groupable = true;
                 var c = Color.FromArgb(100, 150, 75);
                 x.HeaderForeColor = c;
@@ -667,7 +667,7 @@ namespace CalriVik
                 lv.Columns.Add(x);
             }
 
-            lv.AddObjects(dtable_tmp.Rows);
+            lv.AddObjects(mappingTable.Rows);
         }
 
         private void CloseFile()
@@ -828,7 +828,7 @@ namespace CalriVik
                 string directoryPath1, tempProgPath;
                 directoryPath1 = "";
                 tempProgPath = Path.GetTempPath();
-                if (checkBoxSeprate.Checked)
+                if (checkBoxMerge.Checked)
                 {
                     directoryPath1 = tempProgPath + @"VCF_Folder";
 
@@ -855,7 +855,7 @@ namespace CalriVik
                     int totalRows = dtable.Rows.Count;
                     if (totalRows > 99)
                     {
-                        Progressbar_Mail.Invoke(new MethodInvoker(delegate { Progressbar_Mail.Maximum = totalRows; }));
+                        progressBarExport.Invoke(new MethodInvoker(delegate { progressBarExport.Maximum = totalRows; }));
                     }
                     int y = 0;
                     int emptyCells = 0;
@@ -875,10 +875,10 @@ namespace CalriVik
                         }
                         try
                         {
-                            var english = new MapiContact();
-                            if (english != null)
+                            var contact = new MapiContact();
+                            if (contact != null)
                             {
-                                foreach (DataRow drow1 in dtable_tmp.Rows)
+                                foreach (DataRow drow1 in mappingTable.Rows)
                                 {
                                     string StrImportdColumn = "";
                                     string StrOutlookField = "";
@@ -905,7 +905,7 @@ namespace CalriVik
                                             try
                                             {
                                                 DateTime vAnniversaryDate = DateTime.Parse(pAnniversaryDate);
-                                                english.Events.WeddingAnniversary = vAnniversaryDate;
+                                                contact.Events.WeddingAnniversary = vAnniversaryDate;
                                             }
                                             catch
                                             {
@@ -920,7 +920,7 @@ namespace CalriVik
                                             if (pBirthday != "")
                                             {
                                                 DateTime vBirthday = DateTime.Parse(pBirthday);
-                                                english.Events.Birthday = vBirthday;
+                                                contact.Events.Birthday = vBirthday;
                                             }
                                         }
                                         catch
@@ -933,7 +933,7 @@ namespace CalriVik
 
                                         if (pAssistantember != "")
                                         {
-                                            english.ProfessionalInfo.Assistant = pAssistantember;
+                                            contact.ProfessionalInfo.Assistant = pAssistantember;
                                         }
                                     }
                                     else if (StrOutlookField == "AssistantTelephoneNumber")
@@ -942,7 +942,7 @@ namespace CalriVik
 
                                         if (pAssistantPhone != "")
                                         {
-                                            english.Telephones.AssistantTelephoneNumber = pAssistantPhone;
+                                            contact.Telephones.AssistantTelephoneNumber = pAssistantPhone;
                                         }
                                     }
                                     else if (StrOutlookField == "Business2TelephoneNumber")
@@ -951,7 +951,7 @@ namespace CalriVik
 
                                         if (pBusiness2PhonesObj != "")
                                         {
-                                            english.Telephones.Business2TelephoneNumber = pBusiness2PhonesObj;
+                                            contact.Telephones.Business2TelephoneNumber = pBusiness2PhonesObj;
                                         }
                                     }
                                     else if (StrOutlookField == "BusinessAddress")
@@ -960,7 +960,7 @@ namespace CalriVik
 
                                         if (pBusinessAddressObj != "")
                                         {
-                                            english.PhysicalAddresses.WorkAddress.Address = pBusinessAddressObj;
+                                            contact.PhysicalAddresses.WorkAddress.Address = pBusinessAddressObj;
                                         }
                                     }
                                     else if (StrOutlookField == "BusinessAddressCity")
@@ -969,7 +969,7 @@ namespace CalriVik
 
                                         if (pBusinessAddressCityObj != "")
                                         {
-                                            english.PhysicalAddresses.WorkAddress.City = pBusinessAddressCityObj;
+                                            contact.PhysicalAddresses.WorkAddress.City = pBusinessAddressCityObj;
                                         }
                                     }
                                     else if (StrOutlookField == "BusinessAddressCountry")
@@ -978,7 +978,7 @@ namespace CalriVik
 
                                         if (pBusinessAddressCountryObj != "")
                                         {
-                                            english.PhysicalAddresses.WorkAddress.Country = pBusinessAddressCountryObj;
+                                            contact.PhysicalAddresses.WorkAddress.Country = pBusinessAddressCountryObj;
                                         }
                                     }
                                     else if (StrOutlookField == "BusinessAddressPostalCode")
@@ -987,7 +987,7 @@ namespace CalriVik
 
                                         if (pBusinessAddressPostalCodeObj != "")
                                         {
-                                            english.PhysicalAddresses.WorkAddress.PostalCode = pBusinessAddressPostalCodeObj;
+                                            contact.PhysicalAddresses.WorkAddress.PostalCode = pBusinessAddressPostalCodeObj;
                                         }
                                     }
                                     else if (StrOutlookField == "BusinessAddressPostOfficeBox")
@@ -996,7 +996,7 @@ namespace CalriVik
 
                                         if (pBusinessAddressPostOfficeBoxObj != "")
                                         {
-                                            english.PhysicalAddresses.WorkAddress.PostOfficeBox = pBusinessAddressPostOfficeBoxObj;
+                                            contact.PhysicalAddresses.WorkAddress.PostOfficeBox = pBusinessAddressPostOfficeBoxObj;
                                         }
                                     }
                                     else if (StrOutlookField == "BusinessAddressState")
@@ -1005,7 +1005,7 @@ namespace CalriVik
 
                                         if (pBusinessAddressStateObj != "")
                                         {
-                                            english.PhysicalAddresses.WorkAddress.StateOrProvince = pBusinessAddressStateObj;
+                                            contact.PhysicalAddresses.WorkAddress.StateOrProvince = pBusinessAddressStateObj;
                                         }
                                     }
                                     else if (StrOutlookField == "BusinessFaxNumber")
@@ -1014,7 +1014,7 @@ namespace CalriVik
 
                                         if (pBusinessFaxNumberObj != "")
                                         {
-                                            english.ElectronicAddresses.BusinessFax = (MapiContactElectronicAddress)pBusinessFaxNumberObj;
+                                            contact.ElectronicAddresses.BusinessFax = (MapiContactElectronicAddress)pBusinessFaxNumberObj;
                                         }
                                     }
                                     else if (StrOutlookField == "BusinessHomePage")
@@ -1023,7 +1023,7 @@ namespace CalriVik
 
                                         if (pBusinessHomePageObj != "")
                                         {
-                                            english.PersonalInfo.BusinessHomePage = pBusinessHomePageObj;
+                                            contact.PersonalInfo.BusinessHomePage = pBusinessHomePageObj;
                                         }
                                     }
                                     else if (StrOutlookField == "BusinessTelephoneNumber")
@@ -1032,7 +1032,7 @@ namespace CalriVik
 
                                         if (pBusinessTelephoneNumberObj != "")
                                         {
-                                            english.Telephones.BusinessTelephoneNumber = pBusinessTelephoneNumberObj;
+                                            contact.Telephones.BusinessTelephoneNumber = pBusinessTelephoneNumberObj;
                                         }
                                     }
                                     else if (StrOutlookField == "CallbackTelephoneNumber")
@@ -1041,7 +1041,7 @@ namespace CalriVik
 
                                         if (pCallbackTelephoneNumberObj != "")
                                         {
-                                            english.Telephones.CallbackTelephoneNumber = pCallbackTelephoneNumberObj;
+                                            contact.Telephones.CallbackTelephoneNumber = pCallbackTelephoneNumberObj;
                                         }
                                     }
                                     else if (StrOutlookField == "CarTelephoneNumber")
@@ -1050,7 +1050,7 @@ namespace CalriVik
 
                                         if (pCarPhoneObj != "")
                                         {
-                                            english.Telephones.CarTelephoneNumber = pCarPhoneObj;
+                                            contact.Telephones.CarTelephoneNumber = pCarPhoneObj;
                                         }
                                     }
                                     else if (StrOutlookField == "CompanyName")
@@ -1059,7 +1059,7 @@ namespace CalriVik
 
                                         if (pCompanydObj != "")
                                         {
-                                            english.ProfessionalInfo.CompanyName = pCompanydObj;
+                                            contact.ProfessionalInfo.CompanyName = pCompanydObj;
                                         }
                                     }
                                     else if (StrOutlookField == "DepartmentName")
@@ -1068,7 +1068,7 @@ namespace CalriVik
 
                                         if (pDepartmentObj != "")
                                         {
-                                            english.ProfessionalInfo.DepartmentName = pDepartmentObj;
+                                            contact.ProfessionalInfo.DepartmentName = pDepartmentObj;
                                         }
                                     }
                                     else if (StrOutlookField == "Email1Address")
@@ -1077,7 +1077,7 @@ namespace CalriVik
 
                                         if (pEmail1AddressObj != "")
                                         {
-                                            english.ElectronicAddresses.Email1.EmailAddress = pEmail1AddressObj;
+                                            contact.ElectronicAddresses.Email1.EmailAddress = pEmail1AddressObj;
                                         }
                                         else
                                         {
@@ -1090,7 +1090,7 @@ namespace CalriVik
 
                                         if (pEmail1DisplayNameObj != "")
                                         {
-                                            english.ElectronicAddresses.Email1.DisplayName = pEmail1DisplayNameObj;
+                                            contact.ElectronicAddresses.Email1.DisplayName = pEmail1DisplayNameObj;
                                         }
                                     }
                                     else if (StrOutlookField == "Email2Address")
@@ -1099,7 +1099,7 @@ namespace CalriVik
 
                                         if (pEmail2AddressObj != "")
                                         {
-                                            english.ElectronicAddresses.Email2.EmailAddress = pEmail2AddressObj;
+                                            contact.ElectronicAddresses.Email2.EmailAddress = pEmail2AddressObj;
                                         }
                                         else
                                         {
@@ -1112,7 +1112,7 @@ namespace CalriVik
 
                                         if (pEmail2DisplayNameObj != "")
                                         {
-                                            english.ElectronicAddresses.Email2.DisplayName = pEmail2DisplayNameObj;
+                                            contact.ElectronicAddresses.Email2.DisplayName = pEmail2DisplayNameObj;
                                         }
                                     }
                                     else if (StrOutlookField == "Email3Address")
@@ -1121,7 +1121,7 @@ namespace CalriVik
 
                                         if (pEmail3AddressObj != "")
                                         {
-                                            english.ElectronicAddresses.Email3.EmailAddress = pEmail3AddressObj;
+                                            contact.ElectronicAddresses.Email3.EmailAddress = pEmail3AddressObj;
                                         }
                                         else
                                         {
@@ -1134,7 +1134,7 @@ namespace CalriVik
 
                                         if (pEmail3DisplayNameObj != "")
                                         {
-                                            english.ElectronicAddresses.Email3.DisplayName = pEmail3DisplayNameObj;
+                                            contact.ElectronicAddresses.Email3.DisplayName = pEmail3DisplayNameObj;
                                         }
                                     }
                                     else if (StrOutlookField == "FirstName")
@@ -1143,7 +1143,7 @@ namespace CalriVik
                                         if (pFirstNameObj != "")
                                         {
                                             pFirstName = pFirstNameObj;
-                                            english.NameInfo.GivenName = pFirstNameObj;
+                                            contact.NameInfo.GivenName = pFirstNameObj;
                                         }
                                     }
                                     else if (StrOutlookField == "FullName")
@@ -1152,7 +1152,7 @@ namespace CalriVik
 
                                         if (pdisplaynameObj != "")
                                         {
-                                            english.NameInfo.DisplayName = pdisplaynameObj;
+                                            contact.NameInfo.DisplayName = pdisplaynameObj;
                                         }
                                     }
                                     else if (StrOutlookField == "Gender")
@@ -1162,15 +1162,15 @@ namespace CalriVik
                                         {
                                             if (pGenderObj.ToUpper() == "MALE")
                                             {
-                                                english.PersonalInfo.Gender = MapiContactGender.Male;
+                                                contact.PersonalInfo.Gender = MapiContactGender.Male;
                                             }
                                             else if (pGenderObj.ToUpper() == "FEMALE")
                                             {
-                                                english.PersonalInfo.Gender = MapiContactGender.Female;
+                                                contact.PersonalInfo.Gender = MapiContactGender.Female;
                                             }
                                             else
                                             {
-                                                english.PersonalInfo.Gender = MapiContactGender.Undefined;
+                                                contact.PersonalInfo.Gender = MapiContactGender.Undefined;
                                             }
                                         }
                                     }
@@ -1179,7 +1179,7 @@ namespace CalriVik
                                         string pHobbyObj = drow[StrImportdColumn].ToString();
                                         if (pHobbyObj != "")
                                         {
-                                            english.PersonalInfo.Hobbies = pHobbyObj;
+                                            contact.PersonalInfo.Hobbies = pHobbyObj;
                                         }
                                     }
                                     else if (StrOutlookField == "Home2TelephoneNumber")
@@ -1188,7 +1188,7 @@ namespace CalriVik
 
                                         if (pHome2PhonesObj != "")
                                         {
-                                            english.Telephones.Home2TelephoneNumber = pHome2PhonesObj;
+                                            contact.Telephones.Home2TelephoneNumber = pHome2PhonesObj;
                                         }
                                     }
                                     else if (StrOutlookField == "HomeAddress")
@@ -1197,7 +1197,7 @@ namespace CalriVik
 
                                         if (pHomeAddressObj != "")
                                         {
-                                            english.PhysicalAddresses.HomeAddress.Address = pHomeAddressObj;
+                                            contact.PhysicalAddresses.HomeAddress.Address = pHomeAddressObj;
                                         }
                                     }
                                     else if (StrOutlookField == "HomeAddressCity")
@@ -1206,7 +1206,7 @@ namespace CalriVik
 
                                         if (pHomeAddressCityObj != "")
                                         {
-                                            english.PhysicalAddresses.HomeAddress.City = pHomeAddressCityObj;
+                                            contact.PhysicalAddresses.HomeAddress.City = pHomeAddressCityObj;
                                         }
                                     }
                                     else if (StrOutlookField == "HomeAddressCountry")
@@ -1215,7 +1215,7 @@ namespace CalriVik
 
                                         if (pHomeAddressCountryObj != "")
                                         {
-                                            english.PhysicalAddresses.HomeAddress.Country = pHomeAddressCountryObj;
+                                            contact.PhysicalAddresses.HomeAddress.Country = pHomeAddressCountryObj;
                                         }
                                     }
                                     else if (StrOutlookField == "HomeAddressPostalCode")
@@ -1224,7 +1224,7 @@ namespace CalriVik
 
                                         if (pHomeAddressPostalCodeObj != "")
                                         {
-                                            english.PhysicalAddresses.HomeAddress.PostalCode = pHomeAddressPostalCodeObj;
+                                            contact.PhysicalAddresses.HomeAddress.PostalCode = pHomeAddressPostalCodeObj;
                                         }
                                     }
                                     else if (StrOutlookField == "LastName")
@@ -1233,7 +1233,7 @@ namespace CalriVik
                                         if (pLastnameObj != "")
                                         {
                                             pLastname = pLastnameObj;
-                                            english.NameInfo.Surname = pLastnameObj;
+                                            contact.NameInfo.Surname = pLastnameObj;
                                         }
                                     }
                                     else if (StrOutlookField == "ManagerName")
@@ -1241,7 +1241,7 @@ namespace CalriVik
                                         string pManagerObj = drow[StrImportdColumn].ToString();
                                         if (pManagerObj != "")
                                         {
-                                            english.ProfessionalInfo.ManagerName = pManagerObj;
+                                            contact.ProfessionalInfo.ManagerName = pManagerObj;
                                         }
                                     }
                                     else if (StrOutlookField == "MiddleName")
@@ -1250,7 +1250,7 @@ namespace CalriVik
                                         if (pMiddlenameObj != "")
                                         {
                                             pMiddlename = pMiddlenameObj;
-                                            english.NameInfo.MiddleName = pMiddlenameObj;
+                                            contact.NameInfo.MiddleName = pMiddlenameObj;
                                         }
                                     }
                                     else if (StrOutlookField == "MobileTelephoneNumber")
@@ -1259,7 +1259,7 @@ namespace CalriVik
 
                                         if (pMobilePhoneObj != "")
                                         {
-                                            english.Telephones.MobileTelephoneNumber = pMobilePhoneObj;
+                                            contact.Telephones.MobileTelephoneNumber = pMobilePhoneObj;
                                         }
                                     }
                                     else if (StrOutlookField == "NickName")
@@ -1268,7 +1268,7 @@ namespace CalriVik
 
                                         if (pNicknamedObj != "")
                                         {
-                                            english.NameInfo.Nickname = pNicknamedObj;
+                                            contact.NameInfo.Nickname = pNicknamedObj;
                                         }
                                     }
                                     else if (StrOutlookField == "OfficeLocation")
@@ -1276,7 +1276,7 @@ namespace CalriVik
                                         string pOfficeLocationObj = drow[StrImportdColumn].ToString();
                                         if (pOfficeLocationObj != "")
                                         {
-                                            english.ProfessionalInfo.OfficeLocation = pOfficeLocationObj;
+                                            contact.ProfessionalInfo.OfficeLocation = pOfficeLocationObj;
                                         }
                                     }
                                     else if (StrOutlookField == "OrganizationalIdNumber")
@@ -1285,7 +1285,7 @@ namespace CalriVik
 
                                         if (pOrganizationIDNumberObj != "")
                                         {
-                                            english.PersonalInfo.GovernmentIdNumber = pOrganizationIDNumberObj;
+                                            contact.PersonalInfo.GovernmentIdNumber = pOrganizationIDNumberObj;
                                         }
                                     }
                                     else if (StrOutlookField == "OtherAddress")
@@ -1294,7 +1294,7 @@ namespace CalriVik
 
                                         if (pOtherAddressObj != "")
                                         {
-                                            english.PhysicalAddresses.OtherAddress.Address = pOtherAddressObj;
+                                            contact.PhysicalAddresses.OtherAddress.Address = pOtherAddressObj;
                                         }
                                     }
                                     else if (StrOutlookField == "OtherAddressCity")
@@ -1303,7 +1303,7 @@ namespace CalriVik
 
                                         if (pOtherAddressCityObj != "")
                                         {
-                                            english.PhysicalAddresses.OtherAddress.City = pOtherAddressCityObj;
+                                            contact.PhysicalAddresses.OtherAddress.City = pOtherAddressCityObj;
                                         }
                                     }
                                     else if (StrOutlookField == "OtherAddressCountry")
@@ -1312,7 +1312,7 @@ namespace CalriVik
 
                                         if (pOtherAddressCountryObj != "")
                                         {
-                                            english.PhysicalAddresses.OtherAddress.Country = pOtherAddressCountryObj;
+                                            contact.PhysicalAddresses.OtherAddress.Country = pOtherAddressCountryObj;
                                         }
                                     }
                                     else if (StrOutlookField == "OtherAddressPostalCode")
@@ -1321,7 +1321,7 @@ namespace CalriVik
 
                                         if (pOtherAddressPostalCodeObj != "")
                                         {
-                                            english.PhysicalAddresses.OtherAddress.PostalCode = pOtherAddressPostalCodeObj;
+                                            contact.PhysicalAddresses.OtherAddress.PostalCode = pOtherAddressPostalCodeObj;
                                         }
                                     }
                                     else if (StrOutlookField == "OtherAddressPostOfficeBox")
@@ -1330,7 +1330,7 @@ namespace CalriVik
 
                                         if (pOtherAddressPostOfficeBoxObj != "")
                                         {
-                                            english.PhysicalAddresses.OtherAddress.PostOfficeBox = pOtherAddressPostOfficeBoxObj;
+                                            contact.PhysicalAddresses.OtherAddress.PostOfficeBox = pOtherAddressPostOfficeBoxObj;
                                         }
                                     }
                                     else if (StrOutlookField == "OtherAddressState")
@@ -1339,7 +1339,7 @@ namespace CalriVik
 
                                         if (pOtherAddressStateObj != "")
                                         {
-                                            english.PhysicalAddresses.OtherAddress.StateOrProvince = pOtherAddressStateObj;
+                                            contact.PhysicalAddresses.OtherAddress.StateOrProvince = pOtherAddressStateObj;
                                         }
                                     }
                                     else if (StrOutlookField == "OtherAddressStreet")
@@ -1348,7 +1348,7 @@ namespace CalriVik
 
                                         if (pOtherAddressStreetObj != "")
                                         {
-                                            english.PhysicalAddresses.OtherAddress.Street = pOtherAddressStreetObj;
+                                            contact.PhysicalAddresses.OtherAddress.Street = pOtherAddressStreetObj;
                                         }
                                     }
                                     else if (StrOutlookField == "OtherFaxNumber")
@@ -1357,7 +1357,7 @@ namespace CalriVik
 
                                         if (pOtherFaxNumberObj != "")
                                         {
-                                            english.ElectronicAddresses.PrimaryFax = (MapiContactElectronicAddress)pOtherFaxNumberObj;
+                                            contact.ElectronicAddresses.PrimaryFax = (MapiContactElectronicAddress)pOtherFaxNumberObj;
                                         }
                                     }
                                     else if (StrOutlookField == "OtherTelephoneNumber")
@@ -1366,7 +1366,7 @@ namespace CalriVik
 
                                         if (pOtherTelephoneNumberObj != "")
                                         {
-                                            english.Telephones.OtherTelephoneNumber = pOtherTelephoneNumberObj;
+                                            contact.Telephones.OtherTelephoneNumber = pOtherTelephoneNumberObj;
                                         }
                                     }
                                     else if (StrOutlookField == "PagerNumber")
@@ -1375,7 +1375,7 @@ namespace CalriVik
 
                                         if (pPagerNumberObj != "")
                                         {
-                                            english.Telephones.PagerTelephoneNumber = pPagerNumberObj;
+                                            contact.Telephones.PagerTelephoneNumber = pPagerNumberObj;
                                         }
                                     }
                                     else if (StrOutlookField == "PersonalHomePage")
@@ -1383,7 +1383,7 @@ namespace CalriVik
                                         string pPersonalHomePageObj = drow[StrImportdColumn].ToString();
                                         if (pPersonalHomePageObj != "")
                                         {
-                                            english.PersonalInfo.PersonalHomePage = pPersonalHomePageObj;
+                                            contact.PersonalInfo.PersonalHomePage = pPersonalHomePageObj;
                                         }
                                     }
                                     else if (StrOutlookField == "PrimaryTelephoneNumber")
@@ -1392,7 +1392,7 @@ namespace CalriVik
 
                                         if (pPrimaryTelephoneNumberObj != "")
                                         {
-                                            english.Telephones.PrimaryTelephoneNumber = pPrimaryTelephoneNumberObj;
+                                            contact.Telephones.PrimaryTelephoneNumber = pPrimaryTelephoneNumberObj;
                                         }
                                     }
                                     else if (StrOutlookField == "Profession")
@@ -1400,7 +1400,7 @@ namespace CalriVik
                                         string pProfessionObj = drow[StrImportdColumn].ToString();
                                         if (pProfessionObj != "")
                                         {
-                                            english.ProfessionalInfo.Profession = pProfessionObj;
+                                            contact.ProfessionalInfo.Profession = pProfessionObj;
                                         }
                                     }
                                     else if (StrOutlookField == "RadioTelephoneNumber")
@@ -1409,7 +1409,7 @@ namespace CalriVik
 
                                         if (pRadioPhoneObj != "")
                                         {
-                                            english.Telephones.RadioTelephoneNumber = pRadioPhoneObj;
+                                            contact.Telephones.RadioTelephoneNumber = pRadioPhoneObj;
                                         }
                                     }
                                     else if (StrOutlookField == "SpouseName")
@@ -1417,7 +1417,7 @@ namespace CalriVik
                                         string pSpouseNameyObj = drow[StrImportdColumn].ToString();
                                         if (pSpouseNameyObj != "")
                                         {
-                                            english.PersonalInfo.SpouseName = pSpouseNameyObj;
+                                            contact.PersonalInfo.SpouseName = pSpouseNameyObj;
                                         }
                                     }
                                     else if (StrOutlookField == "Suffix")
@@ -1425,7 +1425,7 @@ namespace CalriVik
                                         string pSuffixObj = drow[StrImportdColumn].ToString();
                                         if (pSuffixObj != "")
                                         {
-                                            english.NameInfo.Generation = pSuffixObj;
+                                            contact.NameInfo.Generation = pSuffixObj;
                                         }
                                     }
                                     else if (StrOutlookField == "TelexNumber")
@@ -1434,7 +1434,7 @@ namespace CalriVik
 
                                         if (pTelexNumberObj != "")
                                         {
-                                            english.Telephones.TelexNumber = pTelexNumberObj;
+                                            contact.Telephones.TelexNumber = pTelexNumberObj;
                                         }
                                     }
                                     else if (StrOutlookField == "Title")
@@ -1444,7 +1444,7 @@ namespace CalriVik
                                         if (ptitleObj != "")
                                         {
                                             ptitle = ptitleObj;
-                                            english.ProfessionalInfo.Title = ptitleObj;
+                                            contact.ProfessionalInfo.Title = ptitleObj;
                                         }
                                     }
                                     else if (StrOutlookField == "TTYTDDPhoneNumber")
@@ -1453,7 +1453,7 @@ namespace CalriVik
 
                                         if (pTTYTDDPhoneNumberObj != "")
                                         {
-                                            english.Telephones.TtyTddPhoneNumber = pTTYTDDPhoneNumberObj;
+                                            contact.Telephones.TtyTddPhoneNumber = pTTYTDDPhoneNumberObj;
                                         }
                                     }
                                     else if (StrOutlookField == "webpage")
@@ -1462,17 +1462,17 @@ namespace CalriVik
 
                                         if (pWebPageObj != "")
                                         {
-                                            english.Body = pWebPageObj;
+                                            contact.Body = pWebPageObj;
                                         }
                                     }
                                     #endregion
                                 }
-                                if (string.IsNullOrEmpty(english.NameInfo.DisplayName))
+                                if (string.IsNullOrEmpty(contact.NameInfo.DisplayName))
                                 {
-                                    english.NameInfo.DisplayName = ptitle + " " + pFirstName + " " + pMiddlename + " " + pLastname;
+                                    contact.NameInfo.DisplayName = ptitle + " " + pFirstName + " " + pMiddlename + " " + pLastname;
                                 }
 
-                                if (checkBoxSeprate.Checked)
+                                if (checkBoxMerge.Checked)
                                 {
                                     path1 = directoryPath1 + @"\" + progressCount.ToString() + ".vcf";
                                 }
@@ -1480,12 +1480,12 @@ namespace CalriVik
                                 {
                                     path1 = SelPath + @"\" + progressCount.ToString() + ".vcf";
                                 }
-                                english.Save(path1, ContactSaveFormat.VCard);
+                                contact.Save(path1, ContactSaveFormat.VCard);
 
                                 string statusText = "vCard No : " + progressCount.ToString() + " of " + totalRows.ToString();
                                 labelStatus.Invoke(new MethodInvoker(delegate { labelStatus.Text = statusText; }));
 
-                                Progressbar_Mail.Invoke(new MethodInvoker(delegate { Progressbar_Mail.Value = progressCount; }));
+                                progressBarExport.Invoke(new MethodInvoker(delegate { progressBarExport.Value = progressCount; }));
 
                                 progressCount++;
                                 vCardscreated++;
@@ -1498,12 +1498,12 @@ namespace CalriVik
                     }
                 }
 
-                if (checkBoxSeprate.Checked)
+                if (checkBoxMerge.Checked)
                 {
                     vcfmerge(directoryPath1, "*.vcf", SelPath + @"\" + "MergeALL.vcf");
                 }
 
-                Progressbar_Mail.Invoke(new MethodInvoker(delegate { Progressbar_Mail.Value = 0; }));
+                progressBarExport.Invoke(new MethodInvoker(delegate { progressBarExport.Value = 0; }));
 
                 labelStatus.Invoke(new MethodInvoker(delegate { labelStatus.Text = _product.pd_title + " : Exported Successfully"; }));
 
@@ -1523,23 +1523,23 @@ namespace CalriVik
             }
         }
 
-        private void vcfmerge(string dirVcf, string vcstrSearch, string newfilepath)
+        private void vcfmerge(string dirVcf, string searchPattern, string newfilepath)
         {
-            string[] vcffiles = Directory.GetFiles(dirVcf, vcstrSearch);
+            string[] vcffiles = Directory.GetFiles(dirVcf, searchPattern);
             using (var sw = File.CreateText(newfilepath))
             {
-                string rdit1;
+                string vcard;
 
                 foreach (var f in vcffiles)
                 {
                     string currentFile = f;
-                    rdit1 = File.ReadAllText(currentFile);
-                    sw.WriteLine(rdit1);
+                    vcard = File.ReadAllText(currentFile);
+                    sw.WriteLine(vcard);
                     sw.WriteLine();
 
-                    if (Progressbar_Mail.InvokeRequired)
+                    if (progressBarExport.InvokeRequired)
                     {
-                        Progressbar_Mail.Invoke(new MethodInvoker(delegate
+                        progressBarExport.Invoke(new MethodInvoker(delegate
                         {
                             labelProgress.Text = "Vcards File No : " + currentFile;
                             labelProgress.Refresh();
@@ -1565,7 +1565,7 @@ namespace CalriVik
                 List<MessageInfo> msginfo = fol.GetContents().ToList();
 
                 labelProgress.Invoke(new MethodInvoker(delegate { labelProgress.Text = "Removing Duplicate Entries..."; }));
-                Progressbar_Mail.Invoke(new MethodInvoker(delegate { Progressbar_Mail.Style = ProgressBarStyle.Marquee; }));
+                progressBarExport.Invoke(new MethodInvoker(delegate { progressBarExport.Style = ProgressBarStyle.Marquee; }));
 
                 var fdrname = fol.DisplayName;
 
@@ -1647,9 +1647,9 @@ namespace CalriVik
 
         public void ChangeMappingField(string source, string destination)
         {
-            if (dtable_tmp.Rows.Count > 0)
+            if (mappingTable.Rows.Count > 0)
             {
-                foreach (DataRow dtr in dtable_tmp.Rows)
+                foreach (DataRow dtr in mappingTable.Rows)
                 {
                     if (dtr["ImportColName"].ToString() == source)
                     {
@@ -1727,9 +1727,9 @@ namespace CalriVik
                     "PrimaryTelephoneNumber", "Profession", "RadioTelephoneNumber", "SpouseName", "Suffix", "TelexNumber", "Title", "TTYTDDPhoneNumber"
                 };
 
-            if (dtable_tmp.Rows.Count > 0)
+            if (mappingTable.Rows.Count > 0)
             {
-                foreach (DataRow dtr in dtable_tmp.Rows)
+                foreach (DataRow dtr in mappingTable.Rows)
                 {
                     foreach (string s in predefinedColumns)
                     {
@@ -1797,8 +1797,8 @@ namespace CalriVik
                     textBoxExcelPath.Text = "";
                     dtable.Rows.Clear();
                     dtable = null;
-                    dtable_tmp.Rows.Clear();
-                    dtable_tmp = null;
+                    mappingTable.Rows.Clear();
+                    mappingTable = null;
                     lv_sub.Reset();
                     lv.Reset();
                     labelExcelFile.Text = "";
@@ -1806,7 +1806,7 @@ namespace CalriVik
                     labelContactCount.Text = "";
                     labelOutputFolder.Text = "";
                     TabControl1.SelectedIndex = 0;
-                    checkBoxSeprate.Checked = false;
+                    checkBoxMerge.Checked = false;
                     vcardfoldinput.Text = "";
                     x = 1;
                 }
@@ -1892,15 +1892,15 @@ namespace CalriVik
                         }
                         try
                         {
-                            if (txtThread != null)
+                            if (converterThread != null)
                             {
-                                txtThread.Abort();
-                                txtThreadStart = null;
+                                converterThread.Abort();
+                                converterThreadStart = null;
                             }
 
-                            txtThreadStart = Run_Converter;
-                            txtThread = new Thread(txtThreadStart);
-                            txtThread.Start();
+                            converterThreadStart = Run_Converter;
+                            converterThread = new Thread(converterThreadStart);
+                            converterThread.Start();
                         }
                         catch
                         {

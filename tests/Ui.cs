@@ -143,7 +143,7 @@ namespace CalriVik.Tests
         public static void Open(Form1 form, string path)
         {
             Get<TextBox>(form, "textBoxExcelPath").Text = path;
-            Set(form, "link_text", Path.GetExtension(path));
+            Set(form, "fileExtension", Path.GetExtension(path));
             var worker = new BackgroundWorker();
             worker.DoWork += (s, e) => Call(form, "worker_DoWork", s, e);
             worker.RunWorkerAsync();

@@ -33,7 +33,7 @@ namespace CalriVik.Tests
         {
             Set(form, "SelPath", folder);
             Get<TextBox>(form, "vcardfoldinput").Text = folder;
-            Get<CheckBox>(form, "checkBoxSeprate").Checked = merge;
+            Get<CheckBox>(form, "checkBoxMerge").Checked = merge;
             Click(form, "Next_button_click");
             Assert.False(Get<Button>(form, "Button_Back").Enabled);
             WaitFor(() => Get<Button>(form, "Button_Back").Enabled);
