@@ -541,11 +541,9 @@ namespace CalriVik
                 mappingTable.Columns.Add("ImportColName", typeof(string));
                 mappingTable.Columns.Add("OutlookPropertyField", typeof(string));
                 var excelFields = dtable.Columns;
-                for (int i = excelFields.Count, j = 0; j < i; j++)
+                for (int j = 0; j < excelFields.Count; j++)
                 {
-                    var columnName = "";
-                    columnName = excelFields[j].ToString();
-                    columnName = columnName.Replace("#&", "");
+                    var columnName = excelFields[j].ToString().Replace("#&", "");
 
                     excelFields[j].ColumnName = columnName;
 
@@ -557,8 +555,7 @@ namespace CalriVik
                     x.Text = columnName;
                     x.AspectName = columnName;
                     x.Groupable = true;
-                    var c = Color.FromArgb(100, 150, 75);
-                    x.HeaderForeColor = c;
+                    x.HeaderForeColor = Color.FromArgb(100, 150, 75);
                     x.Searchable = true;
                     x.UseFiltering = true;
                     lv_sub.Columns.Add(x);
@@ -651,17 +648,15 @@ namespace CalriVik
         public void LoadMappingData()
         {
             var excelFields = mappingTable.Columns;
-            for (int j = excelFields.Count, i = 0; i < j; i++)
+            for (int i = 0; i < excelFields.Count; i++)
             {
-                var columnName = "";
-                columnName = excelFields[i].ToString();
+                var columnName = excelFields[i].ToString();
 
                 var x = new OLVColumn {Width = 200};
                 x.Text = columnName;
                 x.AspectName = columnName;
                 x.Groupable = true;
-                var c = Color.FromArgb(100, 150, 75);
-                x.HeaderForeColor = c;
+                x.HeaderForeColor = Color.FromArgb(100, 150, 75);
                 x.Searchable = true;
                 x.UseFiltering = true;
                 lv.Columns.Add(x);
@@ -727,8 +722,7 @@ namespace CalriVik
                 newstring = folder.Replace("/", "");
                 newstring = newstring.Replace("\\", "");
                 newstring = newstring.Replace("?", "");
-                var pstfdrObj = pstF;
-                if (pstfdrObj != null)
+                if (pstF != null)
                     try
                     {
                         IEnumerable<FolderInfo> folders1 = parentfolder.EnumerateFolders();
@@ -785,8 +779,7 @@ namespace CalriVik
                     var newstring = _folder.Replace("/", "");
                     newstring = newstring.Replace("\\", "");
                     newstring = newstring.Replace("?", "");
-                    var pstfdrObj = pstF;
-                    if (pstfdrObj != null)
+                    if (pstF != null)
                         try
                         {
                             IEnumerable<FolderInfo> folders1 = parentfolder.EnumerateFolders();
@@ -825,9 +818,8 @@ namespace CalriVik
 
             if (lv_sub.Items.Count > 0)
             {
-                string directoryPath1, tempProgPath;
-                directoryPath1 = "";
-                tempProgPath = Path.GetTempPath();
+                string directoryPath1 = "";
+                string tempProgPath = Path.GetTempPath();
                 if (checkBoxMerge.Checked)
                 {
                     directoryPath1 = tempProgPath + @"VCF_Folder";
@@ -880,10 +872,8 @@ namespace CalriVik
                             {
                                 foreach (DataRow drow1 in mappingTable.Rows)
                                 {
-                                    string StrImportdColumn = "";
-                                    string StrOutlookField = "";
-                                    StrImportdColumn = drow1["ImportColName"].ToString();
-                                    StrOutlookField = drow1["OutlookPropertyField"].ToString();
+                                    string StrImportdColumn = drow1["ImportColName"].ToString();
+                                    string StrOutlookField = drow1["OutlookPropertyField"].ToString();
 
                                     if (StrOutlookField == "MAP NOT FOUND")
                                         StrOutlookField = "";
@@ -1528,12 +1518,9 @@ namespace CalriVik
             string[] vcffiles = Directory.GetFiles(dirVcf, searchPattern);
             using (var sw = File.CreateText(newfilepath))
             {
-                string vcard;
-
-                foreach (var f in vcffiles)
+                foreach (var currentFile in vcffiles)
                 {
-                    string currentFile = f;
-                    vcard = File.ReadAllText(currentFile);
+                    string vcard = File.ReadAllText(currentFile);
                     sw.WriteLine(vcard);
                     sw.WriteLine();
 
@@ -1556,9 +1543,7 @@ namespace CalriVik
 
         public void DeleteDuplicateEmails(FolderInfo fol)
         {
-            int j, k;
-            j = 0;
-            k = 0;
+            int j = 0, k = 0;
             try
             {
                 var itemsToDelete = new List<int>();
@@ -1675,8 +1660,8 @@ namespace CalriVik
                 }
                 if (lv.SelectedItem != null)
                 {
-                    string category = lv.SelectedItem.Text.ToString();
-                    string cmdkey = lv.SelectedItem.SubItems[1].Text.ToString();
+                    string category = lv.SelectedItem.Text;
+                    string cmdkey = lv.SelectedItem.SubItems[1].Text;
 
                     if (mapping == null)
                     {
