@@ -647,10 +647,10 @@ namespace CalriVik
 
         public void LoadMappingData()
         {
-            var excelFields = mappingTable.Columns;
-            for (int i = 0; i < excelFields.Count; i++)
+            var mappingColumns = mappingTable.Columns;
+            for (int i = 0; i < mappingColumns.Count; i++)
             {
-                var columnName = excelFields[i].ToString();
+                var columnName = mappingColumns[i].ToString();
 
                 var x = new OLVColumn {Width = 200};
                 x.Text = columnName;
@@ -1660,15 +1660,15 @@ namespace CalriVik
                 }
                 if (lv.SelectedItem != null)
                 {
-                    string category = lv.SelectedItem.Text;
-                    string cmdkey = lv.SelectedItem.SubItems[1].Text;
+                    string excelField = lv.SelectedItem.Text;
+                    string outlookField = lv.SelectedItem.SubItems[1].Text;
 
                     if (mapping == null)
                     {
                         mapping = new Mapping();
                         mapping.Owner = this;
-                        mapping.ExcelMappingField = category;
-                        mapping.OutlookMappingText = cmdkey;
+                        mapping.ExcelMappingField = excelField;
+                        mapping.OutlookMappingText = outlookField;
                         mapping.StartPosition = FormStartPosition.CenterParent;
                         mapping.FormClosed += (o, args) =>
                         {
