@@ -36,7 +36,7 @@ namespace CalriVik
             this.tabPageSelectFile = new System.Windows.Forms.TabPage();
             this.panelSelectFile = new System.Windows.Forms.Panel();
             this.labelInfo = new System.Windows.Forms.Label();
-            this.lv_sub = new Paravit.FastObjectListView();
+            this.lv_sub = new BrightIdeasSoftware.FastObjectListView();
             this.groupBoxExcel = new System.Windows.Forms.GroupBox();
             this.buttonBrowseExcel = new System.Windows.Forms.Button();
             this.textBoxExcelPath = new System.Windows.Forms.TextBox();
@@ -44,7 +44,7 @@ namespace CalriVik
             this.tabPageMapping = new System.Windows.Forms.TabPage();
             this.panelMapping = new System.Windows.Forms.Panel();
             this.buttonChangeMapping = new System.Windows.Forms.Button();
-            this.lv = new Paravit.FastObjectListView();
+            this.lv = new BrightIdeasSoftware.FastObjectListView();
             this.tabPageOutput = new System.Windows.Forms.TabPage();
             this.panelOutput = new System.Windows.Forms.Panel();
             this.checkBoxMerge = new System.Windows.Forms.CheckBox();
@@ -427,7 +427,7 @@ namespace CalriVik
             this.lv.UseCompatibleStateImageBehavior = false;
             this.lv.View = System.Windows.Forms.View.Details;
             this.lv.VirtualMode = true;
-            this.lv.FormatRow += new System.EventHandler<Paravit.FormatRowEventArgs>(this.listview_FormatRow);
+            this.lv.FormatRow += new System.EventHandler<BrightIdeasSoftware.FormatRowEventArgs>(this.listview_FormatRow);
             this.lv.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.lv_KeyPress);
             this.lv.Click += new System.EventHandler(this.lv_Click);
             // 
@@ -845,7 +845,7 @@ namespace CalriVik
         private System.Windows.Forms.TabControl TabControl1;
         private System.Windows.Forms.TabPage tabPageSelectFile;
         private System.Windows.Forms.Panel panelSelectFile;
-        private Paravit.FastObjectListView lv_sub;
+        private BrightIdeasSoftware.FastObjectListView lv_sub;
         private System.Windows.Forms.GroupBox groupBoxExcel;
         private System.Windows.Forms.Button buttonBrowseExcel;
         private System.Windows.Forms.TextBox textBoxExcelPath;
@@ -853,7 +853,7 @@ namespace CalriVik
         private System.Windows.Forms.TabPage tabPageMapping;
         private System.Windows.Forms.Panel panelMapping;
         private System.Windows.Forms.Button buttonChangeMapping;
-        private Paravit.FastObjectListView lv;
+        private BrightIdeasSoftware.FastObjectListView lv;
         private System.Windows.Forms.TabPage tabPageOutput;
         private System.Windows.Forms.Panel panelOutput;
         private System.Windows.Forms.CheckBox checkBoxMerge;

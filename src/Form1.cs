@@ -20,9 +20,9 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using Aspose.Email.Mapi;
 using Aspose.Email.Storage.Pst;
+using BrightIdeasSoftware;
 using Excel;
 using Microsoft.Win32;
-using Paravit;
 
 #endregion
 

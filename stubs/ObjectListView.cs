@@ -9,7 +9,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace Paravit
+namespace BrightIdeasSoftware
 {
     public class FastObjectListView : ListView, ISupportInitialize
     {

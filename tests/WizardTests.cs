@@ -4,8 +4,8 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using BrightIdeasSoftware;
 using Microsoft.Win32;
-using Paravit;
 using Xunit;
 using static CalriVik.Tests.Ui;
 
